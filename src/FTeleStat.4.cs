@@ -305,7 +305,6 @@ namespace TeleStat
             // 
             this.departmentsBindingSource.DataMember = "Departments";
             this.departmentsBindingSource.DataSource = this.phoneStatDataSet;
-            this.departmentsBindingSource.Sort = "Pid, Sort";
             // 
             // tVStruct
             // 
@@ -641,6 +640,7 @@ namespace TeleStat
             this.cBabrev.TabIndex = 46;
             this.cBabrev.Text = "аббр.(ЖКХ,ГИЦ...)";
             this.cBabrev.UseVisualStyleBackColor = true;
+            this.cBabrev.CheckedChanged += new System.EventHandler(this.cBabrev_CheckedChanged);
             // 
             // l_dep_search
             // 

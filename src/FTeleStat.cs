@@ -274,7 +274,7 @@ namespace TeleStat
         private Label label13;
         private Button bDepSearch;
         private NumericUpDown nUD_dep_search;
-        private WFCLibCommon.textBoxQuadaTra tBQuadaTra_dep_search;
+        private WFCLibCommon.textBoxYuK tBYuK_dep_search;
         private CheckBox cB_UserActivity;
         private CheckBox cB_LastCallEn;
         private Button bPropSave;
@@ -486,8 +486,8 @@ namespace TeleStat
             UserName = Lb.NTUser;
             Lc.Task = Application.ProductName;
             nUD_dep_search.Enabled = false;
-            tBQuadaTra_dep_search.InitString = "Подразделение...";
-            tBQuadaTra_dep_search.BackColor = Color.Honeydew;
+            tBYuK_dep_search.InitString = "Подразделение...";
+            tBYuK_dep_search.BackColor = Color.Honeydew;
             SysInfoSendTo.Clear();
 
             // Server and database are fixed here. User, password and connection template start

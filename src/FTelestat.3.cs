@@ -666,11 +666,11 @@ namespace TeleStat
             return j;
         }
 
-        private void tBQuadaTra_dep_search_ContentChanged()
+        private void tBYuK_dep_search_ContentChanged()
         {
             // Counts the matches first, so that the selector's maximum and enabled state follow
             // the new text.
-            int j = FindStructByName(tBQuadaTra_dep_search.Content,true);
+            int j = FindStructByName(tBYuK_dep_search.Content,true);
             l_dep_search.Text = Convert.ToString(j);
             nUD_dep_search.Enabled = (j > 0);
             bDepSearch.Enabled = nUD_dep_search.Enabled;
@@ -679,12 +679,12 @@ namespace TeleStat
         }
         private void nUD_dep_search_ValueChanged(object sender, EventArgs e)
         {
-            FindStructByName(tBQuadaTra_dep_search.Content, false);
+            FindStructByName(tBYuK_dep_search.Content, false);
         }
 
         private void bDepSearch_Click(object sender, EventArgs e)
         {
-            FindStructByName(tBQuadaTra_dep_search.Content, false);
+            FindStructByName(tBYuK_dep_search.Content, false);
         }
 
         private void cBabrev_CheckedChanged(object sender, EventArgs e)
@@ -692,7 +692,7 @@ namespace TeleStat
             // Abbreviation mode changes the set of matches, so the search goes back to the first
             // one.
             nUD_dep_search.Value = 1;
-            FindStructByName(tBQuadaTra_dep_search.Content, false);
+            FindStructByName(tBYuK_dep_search.Content, false);
         }
 
         private void nUD_search_staff_ValueChanged(object sender, EventArgs e)

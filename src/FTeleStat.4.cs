@@ -1533,6 +1533,7 @@ namespace TeleStat
             // 
             // departmentsDataGridView
             // 
+            this.departmentsDataGridView.AllowUserToAddRows = false;
             this.departmentsDataGridView.AutoGenerateColumns = false;
             this.departmentsDataGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.departmentsDataGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {

@@ -74,7 +74,14 @@ namespace WFCLUpdateButton
                 Raise(LicClassEmpty);
                 return;
             }
-            string file = Path.Combine(ConfigPath ?? "", Application.ProductName + ".cfg");
+            // The settings file is named after the program and lies in ConfigPath, else beside the program.
+            System.Reflection.Assembly program = FindForm() != null ? FindForm().GetType().Assembly : System.Reflection.Assembly.GetEntryAssembly();
+            string file = Path.Combine(ConfigPath ?? "", program.GetName().Name + ".cfg");
+            if (!File.Exists(file))
+            {
+                ConfigPath = Path.GetDirectoryName(program.Location);
+                file = Path.Combine(ConfigPath, program.GetName().Name + ".cfg");
+            }
             List<List<string>> al = new List<List<string>>();
             if (File.Exists(file))
             {

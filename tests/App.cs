@@ -1,0 +1,58 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TeleStat.Tests
+{
+    /// <summary>
+    /// Starts the program's form as Main does, on a new copy of the stand-in database (schema and
+    /// sample data), and reaches its members and handlers.
+    /// </summary>
+    static class App
+    {
+        public static string Dir = AppDomain.CurrentDomain.BaseDirectory;
+
+        public static FTeleStat Start()
+        {
+            File.Delete(Path.Combine(Dir, "PhoneStat.db"));
+            FTeleStat f = new FTeleStat(new string[0]);
+            f.Show();
+            Call(f, "timerReselect_Tick", null, EventArgs.Empty);
+            Application.DoEvents();
+            return f;
+        }
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            MethodInfo m = o.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .First(x => x.Name == name && x.GetParameters().Length == args.Length);
+            return m.Invoke(o, args);
+        }
+
+        public static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        /// <summary>Runs the action and answers each message box it shows with the button whose text is one of the answers.</summary>
+        public static void Answer(Action action, params string[] answers)
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(x => x.GetType().FullName.Contains("MessageBox")).ToList())
+                {
+                    Button b = box.Controls.OfType<Button>().FirstOrDefault(x => answers.Contains(x.Text.Replace("&", ""))) ?? box.Controls.OfType<Button>().First();
+                    b.PerformClick();
+                }
+            };
+            t.Start();
+            try { action(); } finally { t.Stop(); t.Dispose(); }
+        }
+    }
+}

@@ -474,8 +474,8 @@ namespace TeleStat
         private void bStaffShowAll_Click(object sender, EventArgs e)
         {
             StaffFill();
-            StaffShowAll();
             BuildStruct();
+            StaffShowAll();
         }
         private void ReselectStaffByFIO(string FIO, bool OnlyUnselect = false)
         {

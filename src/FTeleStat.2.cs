@@ -515,6 +515,7 @@ namespace TeleStat
                 bool bOneIsFind = false;
                 try
                 {
+                    staffDataGridView.ClearSelection();
                     for (int i = 0; i < staffDataGridView.Rows.Count; i++)
                     {
                         staffDataGridView.Rows[i].Selected = false;

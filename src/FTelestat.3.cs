@@ -134,8 +134,8 @@ namespace TeleStat
             // date is the 9th.
             DateTime d = DateTime.Today.AddDays(-1);
             if (dTPfrom.Value > d) dTPfrom.Value = d;
-            // ArchiveMode is toggled on every date change, not set to a fixed value.
-            ArchiveMode = !ArchiveMode;
+            // A date change asks the next update tick for the archive, as ticking the archive box does.
+            ArchiveMode = !cB_archive.Checked;
         }
 
         private void dTPto_ValueChanged(object sender, EventArgs e)
@@ -144,7 +144,7 @@ namespace TeleStat
             if (dTPto.Value > d) dTPto.Value = d;
             // Keeps from <= to by pulling the start date back to the end date.
             if (dTPfrom.Value  > dTPto.Value) dTPfrom.Value = dTPto.Value;
-            ArchiveMode = !ArchiveMode;
+            ArchiveMode = !cB_archive.Checked;
        }
 
         private void bExport_Click(object sender, EventArgs e)
@@ -237,10 +237,11 @@ namespace TeleStat
                 int j = ps_prcDataGridView.SelectedCells[0].RowIndex;
                 if (j >= 0 && j < ps_prcDataGridView.Rows.Count)
                 {
+                    string sIntPhone = Get_ps_prcDataGridViewContext();
                     if (Lc.ConfigValue.UserEnable)
                     {
                         // Only users with UserEnable get the remote-computer action on click.
-                        try_shell_comp_ip(Get_ps_prcDataGridViewContext());
+                        try_shell_comp_ip(sIntPhone);
                     }
                 }
             }

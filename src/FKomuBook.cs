@@ -785,10 +785,15 @@ namespace TeleStat {
             i_Sort=iOSrt;
 
             i_Sort1=iSN;
-            // When the next sibling has the same sort, the range is widened by one so that sibling
-            // is still shifted.
-            if(i_Sort1==iOSrt) i_Sort1++;
-            string s            = sql_tpl(list_dec);
+            string s;
+            // When the next sibling has the same sort, the siblings after it move one place down
+            // and the node takes the sort after that sibling's.
+            if(i_Sort1==iOSrt) {
+              i_Sort1=++iSN;
+              i_Sort=int.MaxValue;
+              s            = sql_tpl(list_inc);
+              }
+            else s         = sql_tpl(list_dec);
             clSQL.OpenExecClose(s);
 
             i_Sort=iSN;
@@ -815,9 +820,9 @@ namespace TeleStat {
             i_Sort=iOSrt;
 
             int iSort=iSP;
-            // A previous sibling with the same sort gives a target one lower, unless that would go
-            // below 0.
-            if((iSort>0) && (iSort==iOSrt)) iSort--;
+            // When the previous sibling has the same sort, the range is widened by one so that
+            // sibling is still shifted.
+            if(iSort==iOSrt) i_Sort++;
             i_Sort1=iSort;
             string s            = sql_tpl(list_inc);
             clSQL.OpenExecClose(s);
@@ -1044,9 +1049,8 @@ namespace TeleStat {
 
         /// <summary>
         /// Adds a new entry. With nothing selected, or a root node selected, it goes to the root
-        /// level with sort equal to the count of editable root nodes; with a child selected it goes
-        /// under the same parent, right after the selection. An empty tree makes Nodes[0] throw and
-        /// the catch leaves nothing inserted.
+        /// level with sort equal to the count of editable root nodes (0 in an empty tree); with a
+        /// child selected it goes under the same parent, right after the selection.
         /// </summary>
         void bListCreate_Click(object sender, EventArgs e) {
             try{
@@ -1054,7 +1058,7 @@ namespace TeleStat {
             DialogResult  result1 = MessageBox.Show("Подтвердите операцию создания записи '"+s_Kwd+"'", "Создание записи", MessageBoxButtons.YesNo);
             if(result1 == DialogResult.Yes) {
               i_Pid     =  0;
-              i_Sort    = GetNodeAvailableCount(tVList.Nodes[0], false, true);
+              i_Sort    = tVList.Nodes.Count>0 ? GetNodeAvailableCount(tVList.Nodes[0], false, true) : 0;
               if(tVList.SelectedNode!=null) {
               if(tVList.SelectedNode.Parent!=null) {
               lm_List     =  TagToLM(tVList.SelectedNode.Parent);
@@ -1074,7 +1078,7 @@ namespace TeleStat {
               if(i_DlId>0) {
               if(s_Item=="DictBlank") s    = sql_tpl(blank_ins);
               if(s_Item=="DictPodp")  s    = sql_tpl(podp_ins);
-              if(s_Item=="DictKomu")  s    = sql_tpl(komu_ins);
+              if(s_Item=="DictKomu")  s    = sql_tpl_tpl(sql_tpl(komu_ins));
               if(s_Item=="DictTpl")   s    = sql_tpl_tpl(sql_tpl(tpl_ins));
               clSQL.OpenExecClose(s);
               }

@@ -796,7 +796,7 @@ namespace TeleStat
                 sDatOutFull = String.Format("{0:dd MMMM yyyy}", dTPDocumentOut.Value);
                 string sP = tBAccDocFolder.Text.Trim();
                 // With no folder set, documents go to a "Письма" subfolder next to the executable.
-                sP = sP.Length > 0 ? sP : Lb.PathEndSlash(Application.StartupPath, true) + "Письма\\";
+                sP = sP.Length > 0 ? Lb.PathEndSlash(sP, true) : Lb.PathEndSlash(Application.StartupPath, true) + "Письма\\";
 
                 string sD = Lb.CorrectFileName(tBDocumentIsp.Text, '!');
                 int iD = sD.IndexOf('!');

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -39,20 +40,45 @@ namespace TeleStat.Tests
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
-        /// <summary>Runs the action and answers each message box it shows with the button whose text is one of the answers.</summary>
-        public static void Answer(Action action, params string[] answers)
+        /// <summary>Runs the action, answers each message box it shows with the button whose text is one of the answers, and returns the boxes' captions.</summary>
+        public static List<string> Answer(Action action, params string[] answers)
         {
+            List<string> captions = new List<string>();
             Timer t = new Timer { Interval = 100 };
             t.Tick += delegate
             {
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(x => x.GetType().FullName.Contains("MessageBox")).ToList())
                 {
+                    captions.Add(box.Text);
                     Button b = box.Controls.OfType<Button>().FirstOrDefault(x => answers.Contains(x.Text.Replace("&", ""))) ?? box.Controls.OfType<Button>().First();
                     b.PerformClick();
                 }
             };
             t.Start();
             try { action(); } finally { t.Stop(); t.Dispose(); }
+            return captions;
+        }
+
+        /// <summary>Runs open, which shows a dialog of type T, and plays the script on that dialog; the script closes it.</summary>
+        public static void Dialog<T>(Action open, Action<T> script) where T : Form
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += delegate
+            {
+                T d = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (d != null)
+                {
+                    t.Stop();
+                    script(d);
+                }
+            };
+            t.Start();
+            try { open(); } finally { t.Stop(); t.Dispose(); }
+        }
+
+        public static void Click(object o, string button)
+        {
+            Get<Button>(o, button).PerformClick();
         }
     }
 }

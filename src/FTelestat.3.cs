@@ -249,12 +249,12 @@ namespace TeleStat
 
         private void tabControl1_Selected(object sender, TabControlEventArgs e)
         {
-            if (tabControl1.SelectedIndex == tabControl1.TabPages.IndexOf(tP_about))
+            if (tabControl1.SelectedIndex == tabControl1.TabPages.IndexOf(tP_Msg))
             {
-                // The update timer is paused while the about/messages page is shown and resumed on
-                // any other page.
+                // The update timer is paused while the messages page is shown and resumed on any
+                // other page; opening the page clears the unread mark.
                 TimerUpdate.Enabled = false;
-                tP_about_Click(sender, e);
+                tP_Msg_Click(sender, e);
             }
             else
             {
@@ -366,7 +366,7 @@ namespace TeleStat
 
         private void ucMessages1_NewMessagesIncame()
         {
-            if (tabControl1.SelectedIndex != tabControl1.TabPages.IndexOf(tP_about))
+            if (tabControl1.SelectedIndex != tabControl1.TabPages.IndexOf(tP_Msg))
             {
                 // A leading "***" on the tab caption marks unread messages; tP_Msg_Click checks
                 // that prefix to restore the normal caption and icon.

@@ -18,14 +18,27 @@ namespace TeleStat.Tests
     {
         public static string Dir = AppDomain.CurrentDomain.BaseDirectory;
 
-        public static FTeleStat Start()
+        /// <summary>Starts the form; fresh starts on a new database, else on the one the last start left.</summary>
+        public static FTeleStat Start(bool fresh = true)
         {
-            File.Delete(Path.Combine(Dir, "PhoneStat.db"));
+            if (fresh) File.Delete(Path.Combine(Dir, "PhoneStat.db"));
             FTeleStat f = new FTeleStat(new string[0]);
             f.Show();
             Call(f, "timerReselect_Tick", null, EventArgs.Empty);
             Application.DoEvents();
             return f;
+        }
+
+        /// <summary>Starts the form for a user whose account has admin rights.</summary>
+        public static FTeleStat StartAdmin()
+        {
+            using (FTeleStat f = Start())
+            {
+                long aid = Get<Lic.clAccount>(f, "Acc").IdAccount;
+                Get<Lic.SqlClass>(f, "clSQL").Exec("UPDATE [Accounts] SET [MaskAdmin]=1 WHERE [Id]=@p0", aid);
+                Get<Lic.SqlClass>(f, "clSQL").Exec("INSERT INTO [AccProps] ([AId],[Key],[Value]) VALUES (@p0,'SOW','0')", aid);
+            }
+            return Start(false);
         }
 
         public static object Call(object o, string name, params object[] args)

@@ -22,6 +22,9 @@ namespace TeleStat.Tests
                 ListBox domains = App.Get<ListBox>(f, "lB_use_domain");
                 Assert.Equal("2\tOFFICE", domains.Items[0]);
                 Assert.Contains("1\tCITY", domains.Items.Cast<string>());
+                Assert.Contains("за период 30 дней", App.Get<Label>(f, "l_use_domain").Text);
+                Assert.Null(App.Get<TabPage>(f, "tP_Msg").Parent);
+                Assert.Null(App.Get<TabPage>(f, "tPpadmin").Parent);
             }
         }
 

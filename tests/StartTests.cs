@@ -39,13 +39,19 @@ namespace TeleStat.Tests
             ProcessStartInfo psi = new ProcessStartInfo("mono", "TeleStat.exe") { WorkingDirectory = App.Dir, UseShellExecute = false };
             using (Process first = Process.Start(psi))
             {
-                System.Threading.Thread.Sleep(4000);
-                using (Process second = Process.Start(psi))
+                try
                 {
-                    Assert.True(second.WaitForExit(20000));
+                    System.Threading.Thread.Sleep(4000);
+                    using (Process second = Process.Start(psi))
+                    {
+                        Assert.True(second.WaitForExit(20000));
+                    }
+                    Assert.False(first.HasExited);
                 }
-                Assert.False(first.HasExited);
-                first.Kill();
+                finally
+                {
+                    first.Kill();
+                }
             }
         }
     }

@@ -39,7 +39,7 @@ namespace Lic
             }
         }
 
-        public static string Rewrite(string sql)
+        static string Rewrite(string sql)
         {
             string s = rxPrefix.Replace(sql, "");
             Match m = rxTop.Match(s);
@@ -90,7 +90,7 @@ namespace Lic
         }
 
         /// <summary>A command on c whose @p0, @p1... take the values.</summary>
-        public static DbCommand Command(DbConnection c, string sql, params object[] values)
+        static DbCommand Command(DbConnection c, string sql, params object[] values)
         {
             DbCommand cmd = c.CreateCommand();
             cmd.CommandText = Rewrite(sql);

@@ -60,6 +60,11 @@ namespace TeleStat.Tests
                 List<List<string>> reply = App.Get<Lic.SqlClass>(f, "clSQL").Read("SELECT [To],[Subject],[Body] FROM [Messages] WHERE [Subject] LIKE 'RE %'");
                 Assert.Equal(new[] { "OFFICE\\sidorov", "RE #cmd systeminfo" }, reply[1].Take(2));
                 Assert.Contains("CPU", reply[1][2]);
+                Receive(f, "#cmd systeminfo", "");
+                App.Call(f, "FTeleStat_Deactivate", null, EventArgs.Empty);
+                reply = App.Get<Lic.SqlClass>(f, "clSQL").Read("SELECT [Body] FROM [Messages] WHERE [Subject] LIKE 'RE %' ORDER BY [Id]");
+                Assert.Equal(3, reply.Count);
+                Assert.DoesNotContain("CPU", reply[2][0]);
                 Receive(f, "#cmd update", "");
                 Assert.True(App.Get<bool>(f, "UpdateRq"));
                 typeof(FTeleStat).GetField("UpdateRq", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, false);

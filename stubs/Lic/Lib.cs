@@ -262,7 +262,8 @@ namespace Lic
                 if (l.EndsWith("а") || l.EndsWith("я")) return cut(1, "е");
                 return f;
             }
-            if (l.EndsWith("ий") || l.EndsWith("ый") || l.EndsWith("ой")) return cut(2, l.EndsWith("кий") || l.EndsWith("гий") || l.EndsWith("хий") || !l.EndsWith("ий") ? "ому" : "ему");
+            if (l.EndsWith("ый") || l.EndsWith("ой") || l.EndsWith("кий") || l.EndsWith("гий") || l.EndsWith("хий")) return cut(2, "ому");
+            if (l.EndsWith("ий")) return cut(2, "ему");
             if (l.EndsWith("а") || l.EndsWith("я")) return cut(1, "е");
             if (l.EndsWith("ь") || l.EndsWith("й")) return cut(1, "ю");
             if ("бвгджзклмнпрстфхцчшщ".IndexOf(l[l.Length - 1]) >= 0) return f + "у";

@@ -18,6 +18,7 @@ namespace WFCLUpdateButton
 
         readonly Button button = new Button { Dock = DockStyle.Fill, Enabled = false };
         string titlePrefix = "";
+        string script = "";
 
         public string CmdLineKey { get; set; }
         public string CmdLineKeysHelpPrefix { get; set; }
@@ -121,6 +122,7 @@ namespace WFCLUpdateButton
                     case "UpdatePath": UpdatePath = Path.Combine(ConfigPath ?? "", v); break;
                     case "Schema": SqlClass.Schema = v; break;
                     case "UpdateForce": force = v; break;
+                    case "UpdateScript": script = v; break;
                 }
             }
             if (bLic)
@@ -156,11 +158,6 @@ namespace WFCLUpdateButton
         /// <summary>Starts the update script (settings key UpdateScript) from the update folder plus sSubFolder.</summary>
         public void ShellUpdate(string sSubFolder)
         {
-            string script = "";
-            foreach (List<string> r in ConfigList ?? new List<List<string>>())
-            {
-                if (r[0] == "UpdateScript") script = r[1];
-            }
             string path = Path.Combine(Path.Combine(UpdatePath ?? "", sSubFolder.Trim('\\', '/')), script);
             if (script.Length == 0 || !File.Exists(path))
             {

@@ -863,7 +863,7 @@ namespace TeleStat {
             clSQL.OpenExecClose(s);
             }
 
-            LoadList(true, lm_List.Id);
+            LoadList(true, i_Id);
             CheckNodeIndex(tVList.SelectedNode);
             }
             catch {}
@@ -897,7 +897,7 @@ namespace TeleStat {
             clSQL.OpenExecClose(s);
             }
 
-            LoadList(true, lm_List.Id);
+            LoadList(true, i_Id);
             CheckNodeIndex(tVList.SelectedNode);
             }
             catch {}

@@ -55,6 +55,7 @@ namespace TeleStat.Tests
                     App.Click(d, "bSelect");
                 });
                 Assert.Equal("Кузнецовой А.В.", App.Get<TextBox>(f, "tBDocKomuFIO").Text);
+                Assert.Equal("Кузнецова", App.Get<TextBox>(f, "tBDocKomuFam").Text);
                 Assert.Equal("начальнику отдела", App.Get<TextBox>(f, "tBDocKomuDolg").Text);
                 Assert.True(App.Get<CheckBox>(f, "cBDocKomuFem").Checked);
 
@@ -119,7 +120,7 @@ namespace TeleStat.Tests
         {
             using (FTeleStat f = App.Start())
             {
-                string result = null;
+                string result = null, moved = null;
                 App.Dialog<FKomuBook>(() => App.Call(f, "bDocPodp_Click", null, EventArgs.Empty), d =>
                 {
                     TreeView tree = App.Get<TreeView>(d, "tVList");
@@ -144,12 +145,16 @@ namespace TeleStat.Tests
                     Select(d, "T");
                     App.Click(d, "bListUpLeft");
                     Assert.Equal("P(Q S R) T", Dump(tree.Nodes));
+                    moved = tree.SelectedNode.Text;
+                    App.Click(d, "bListDownRight");
+                    moved += " " + tree.SelectedNode.Text + " " + Dump(tree.Nodes);
                     Select(d, "R");
                     App.Answer(() => App.Click(d, "bListDelete"), "Yes");
                     result = Dump(tree.Nodes);
                     App.Click(d, "bCancel");
                 });
-                Assert.Equal("P(Q S) T", result);
+                Assert.Equal("T T P(Q S R T)", moved);
+                Assert.Equal("P(Q S T)", result);
             }
         }
 

@@ -94,6 +94,8 @@ namespace TeleStat.Tests
             foreach (string name in new[] { "3_a.docx", "5-7_b.docx", "ab_c.docx", "9_d.doc" }) File.WriteAllText(Path.Combine(dir, name), "");
             using (FTeleStat f = App.Start())
             {
+                App.Call(f, "bDocKomuImport_Click", null, EventArgs.Empty);
+                Assert.Equal("", App.Get<TextBox>(f, "tBDocKomuFIO").Text);
                 DataGridView g = App.Get<DataGridView>(f, "staffDataGridView");
                 g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells[2].Value.ToString() == "1201").Cells[0];
                 App.Call(f, "staffDataGridView_Click", g, EventArgs.Empty);

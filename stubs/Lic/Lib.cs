@@ -160,11 +160,15 @@ namespace Lic
             Process.Start(File.Exists(local) ? local : sCommand, sArguments);
         }
 
+        /// <summary>
+        /// Opens the folder or file with the desktop's program; a Windows-style path is handed over
+        /// as one argument, as this file system names it.
+        /// </summary>
         public void Explorer(string sPath)
         {
             try
             {
-                Process.Start("xdg-open", sPath);
+                Process.Start("xdg-open", "\"" + sPath.Replace('\\', '/') + "\"");
             }
             catch { }
         }
@@ -235,7 +239,8 @@ namespace Lic
         /// <summary>
         /// Splits "Фамилия Имя Отчество" into its parts (nominative) and returns the addressee line
         /// "Кому": the surname in the dative case and the initials. A female patronymic (-вна, -чна,
-        /// -кызы) sets bFemale. With bFamGiven, sFam already holds the exact dative surname.
+        /// -кызы) sets bFemale. With bFamGiven, sFam already holds the exact dative surname; it comes
+        /// back as the nominative one.
         /// </summary>
         public string KomuFIO(string sFIO, ref bool bFemale, ref string sFam, ref string sNam, ref string sOtc, bool bFamGiven)
         {
@@ -246,7 +251,7 @@ namespace Lic
             string o = sOtc.ToLower();
             bFemale = o.EndsWith("вна") || o.EndsWith("чна") || o.EndsWith("кызы");
             string dat = bFamGiven ? sFam : Dative(fam, bFemale);
-            if (!bFamGiven) sFam = fam;
+            sFam = fam;
             string io = (sNam.Length > 0 ? sNam.Substring(0, 1) + "." : "") + (sOtc.Length > 0 ? sOtc.Substring(0, 1) + "." : "");
             return (dat + " " + io).Trim();
         }
@@ -266,7 +271,7 @@ namespace Lic
             if (l.EndsWith("ий")) return cut(2, "ему");
             if (l.EndsWith("а") || l.EndsWith("я")) return cut(1, "е");
             if (l.EndsWith("ь") || l.EndsWith("й")) return cut(1, "ю");
-            if ("бвгджзклмнпрстфхцчшщ".IndexOf(l[l.Length - 1]) >= 0) return f + "у";
+            if (l.Length > 0 && "бвгджзклмнпрстфхцчшщ".IndexOf(l[l.Length - 1]) >= 0) return f + "у";
             return f;
         }
     }

@@ -1,7 +1,6 @@
 // Stand-in for the maker's Word wrapper (clMSOffice.clWord): Word can't run here, so letters are
 // filled in a copy of the template and the phone book is written as a real .docx (Open XML).
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -66,10 +65,7 @@ namespace clMSOffice
         {
             if (doc != null) doc.Dispose();
             doc = null;
-            if (StartAfter && saved != null)
-            {
-                try { Process.Start("xdg-open", "\"" + saved + "\""); } catch { }
-            }
+            if (StartAfter && saved != null) new Lib().Explorer(saved);
         }
 
         /// <summary>

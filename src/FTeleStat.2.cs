@@ -301,6 +301,7 @@ namespace TeleStat
                 }
             }
             catch { }
+            dgv.Invalidate();
             if (!AppEn)
             {
                 progressBarItem.Value = 100;
@@ -339,7 +340,7 @@ namespace TeleStat
             {
                 if (FillEn)
                 {
-                    ps_prcFill(dTPfrom.Value, dTPto.Value);
+                    ps_prcFill(cB_archive.Checked ? dTPfrom.Value : DateTime.Today, cB_archive.Checked ? dTPto.Value : DateTime.Today);
                 }
             }
             catch { }
@@ -499,6 +500,7 @@ namespace TeleStat
                             if (nUD_search_staff.Value == iFind)
                             {
                                 staffDataGridView.FirstDisplayedScrollingRowIndex = i;
+                                MonoShowRow(staffDataGridView, i);
                             }
                         }
                     }
@@ -527,6 +529,7 @@ namespace TeleStat
                             if (!bOneIsFind)
                             {
                                 staffDataGridView.FirstDisplayedScrollingRowIndex = i;
+                                MonoShowRow(staffDataGridView, i);
                             }
                             bOneIsFind = true;
                         }
@@ -573,6 +576,7 @@ namespace TeleStat
                     StaffId = staffDataGridView.Rows[StaffRowIndex].Cells[6].Value.ToString();
                     FindStructByDid(Did);
                     sDepic = tVStruct.SelectedNode.Text;
+                    foreach (DataGridViewRow r in staffDataGridView.Rows) { if (Convert.ToString(r.Cells[6].Value) == StaffId) { StaffRowIndex = r.Index; } }
                 }
                 if (StaffRowIndex >= 0 && StaffRowIndex < staffDataGridView.Rows.Count)
                 {

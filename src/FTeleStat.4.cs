@@ -1428,6 +1428,7 @@ namespace TeleStat
             this.staffDataGridView.Location = new System.Drawing.Point(3, 3);
             this.staffDataGridView.Margin = new System.Windows.Forms.Padding(0);
             this.staffDataGridView.Name = "staffDataGridView";
+            this.staffDataGridView.ReadOnly = true;
             this.staffDataGridView.RowHeadersVisible = false;
             this.staffDataGridView.Size = new System.Drawing.Size(514, 444);
             this.staffDataGridView.TabIndex = 1;

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace TeleStat
@@ -18,6 +20,21 @@ namespace TeleStat
             {
                 ClosedRaised = true;
                 OnFormClosed(new FormClosedEventArgs(e.CloseReason));
+            }
+        }
+
+        /// <summary>
+        /// Mono's DataGridView keeps FirstDisplayedScrollingRowIndex without moving the view; moving
+        /// its current cell does, so under Mono the current cell goes to row i and the selected rows
+        /// stay selected.
+        /// </summary>
+        private void MonoShowRow(DataGridView dgv, int i)
+        {
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                List<DataGridViewRow> selected = dgv.SelectedRows.Cast<DataGridViewRow>().ToList();
+                dgv.CurrentCell = dgv.Rows[i].Cells[0];
+                selected.ForEach(r => r.Selected = true);
             }
         }
     }

@@ -690,9 +690,10 @@ namespace TeleStat
 
         private void cBabrev_CheckedChanged(object sender, EventArgs e)
         {
-            // Abbreviation mode changes the set of matches, so the search goes back to the first
-            // one.
+            // Abbreviation mode changes the set of matches, so they are counted again and the
+            // search goes back to the first one.
             nUD_dep_search.Value = 1;
+            tBYuK_dep_search_ContentChanged();
             FindStructByName(tBYuK_dep_search.Content, false);
         }
 

@@ -69,6 +69,9 @@ namespace TeleStat.Tests
                 from.Value = DateTime.Today.AddDays(-10);
                 App.Call(f, "bUpdate_Click", null, EventArgs.Empty);
                 Assert.Empty(Phones(f));
+                App.Get<CheckBox>(f, "cB_archive").Checked = false;
+                App.Get<CheckBox>(f, "cB_in").Checked = false;
+                Assert.Equal(new[] { "1201" }, Phones(f));
             }
         }
 

@@ -69,11 +69,14 @@ namespace TeleStat.Tests
                 Assert.Equal("2", count.Text);
                 App.Get<NumericUpDown>(f, "nUD_dep_search").Value = 2;
                 Assert.Equal("Отдел благоустройства (Кузнецова А.В.)", tree.SelectedNode.Text);
-                box.Content = "нет такого";
+                box.Content = "ЖКХ";
                 Assert.Equal("0", count.Text);
                 Assert.False(App.Get<Button>(f, "bDepSearch").Enabled);
 
                 App.Get<CheckBox>(f, "cBabrev").Checked = true;
+                Assert.Equal("1", count.Text);
+                Assert.True(App.Get<Button>(f, "bDepSearch").Enabled);
+                Assert.Equal("Жилищно-коммунальное хозяйство", tree.SelectedNode.Text);
                 box.Content = "гиц";
                 Assert.Equal("1", count.Text);
                 App.Call(f, "bDepSearch_Click", null, EventArgs.Empty);
@@ -109,6 +112,22 @@ namespace TeleStat.Tests
                 ClickStaff(f, "Иванов Иван Иванович");
                 Assert.Equal("1102 вн.", App.Get<TextBox>(f, "tBpTel").Text);
                 Assert.Equal(64, foto.Image.Height);
+            }
+        }
+
+        [Fact]
+        public void PersonFoundBySearchFillsTheCardAfterTheDepartmentIsShown()
+        {
+            using (FTeleStat f = App.Start())
+            {
+                App.Get<Lic.SqlClass>(f, "clSQL").Exec("INSERT INTO [Staff] ([Did],[FIO],[Seat],[IntPhone],[Priority],[NumberGov]) VALUES (2,'Алексеев Алексей Алексеевич','Техник','1103',3,1)");
+                App.Call(f, "bStaffShowAll_Click", null, EventArgs.Empty);
+                App.Get<TextBox>(f, "tBFindFIO").Text = "А";
+                App.Get<TextBox>(f, "tBFindFIO").Text = "Алексеев";
+                ClickStaff(f, "Алексеев Алексей Алексеевич");
+                Assert.Equal("Отдел информационных технологий (Сидоров С.С.)", App.Get<TreeView>(f, "tVStruct").SelectedNode.Text);
+                Assert.Equal("Алексеев Алексей Алексеевич", App.Get<TextBox>(f, "tBpFIO").Text);
+                Assert.Equal("1103 вн.", App.Get<TextBox>(f, "tBpTel").Text);
             }
         }
     }

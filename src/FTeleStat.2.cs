@@ -871,7 +871,7 @@ namespace TeleStat
         {
             if (tBpEMail.Text.Trim().Length > 0)
             {
-                System.Diagnostics.Process.Start("mailto:" + tBpEMail.Text);
+                Lb.Explorer("mailto:" + tBpEMail.Text);
             }
         }
         private void bStructCollapseAll_Click(object sender, EventArgs e)

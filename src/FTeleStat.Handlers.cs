@@ -324,7 +324,7 @@ namespace TeleStat
             int res = 0;
             int position, v;
             string str;
-            String[] files = Directory.GetFiles(sPath, sPattern);
+            String[] files = Directory.Exists(sPath) ? Directory.GetFiles(sPath, sPattern) : new String[0];
             foreach (string s in files)
             {
                 str=Path.GetFileName(s);

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -102,6 +103,15 @@ namespace TeleStat.Tests
                 Assert.Equal("Начальник отдела", App.Get<TextBox>(f, "tBpPost").Text);
                 Assert.Equal("1101 вн., (8442) 234501", App.Get<TextBox>(f, "tBpTel").Text);
                 Assert.Equal("sidorov@city.local", App.Get<TextBox>(f, "tBpEMail").Text);
+                string bin = Path.Combine(Path.GetTempPath(), "telestat-xdg"), got = Path.Combine(bin, "got");
+                Directory.CreateDirectory(bin);
+                File.Delete(got);
+                File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + got + ".new && mv " + got + ".new " + got + "\n");
+                System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+                Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
+                App.Call(f, "tBpEMail_DoubleClick", null, EventArgs.Empty);
+                for (int i = 0; i < 50 && !File.Exists(got); i++) System.Threading.Thread.Sleep(100);
+                Assert.Equal("mailto:sidorov@city.local", File.ReadAllText(got).Trim());
                 Assert.Equal("ул. Мира, 1, каб. 10", App.Get<TextBox>(f, "tBpAdr").Text);
                 PictureBox foto = App.Get<PictureBox>(f, "pBfoto");
                 Assert.Null(foto.Image);

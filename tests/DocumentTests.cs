@@ -108,6 +108,9 @@ namespace TeleStat.Tests
                 Assert.Equal("А.В.Кузнецова", App.Get<TextBox>(f, "tBDocumentPodpFIO").Text);
                 App.Call(f, "bDocIspImport_Click", null, EventArgs.Empty);
                 Assert.Equal("А. В. Кузнецова" + Environment.NewLine + "23 45 02", App.Get<TextBox>(f, "tBDocumentIsp").Text);
+                Set(f, "tBAccDocFolder", Path.Combine(dir, "нет"));
+                App.Call(f, "bNumOut_Click", null, EventArgs.Empty);
+                Assert.Equal("1", App.Get<TextBox>(f, "tBDocumentNumOut").Text);
                 Set(f, "tBAccDocFolder", dir);
                 App.Call(f, "bNumOut_Click", null, EventArgs.Empty);
                 Assert.Equal("8", App.Get<TextBox>(f, "tBDocumentNumOut").Text);

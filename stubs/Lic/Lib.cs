@@ -161,7 +161,7 @@ namespace Lic
         }
 
         /// <summary>
-        /// Opens the folder or file with the desktop's program; a Windows-style path is handed over
+        /// Opens the folder, file or link with the desktop's program; a Windows-style path is handed over
         /// as one argument, as this file system names it.
         /// </summary>
         public void Explorer(string sPath)

@@ -563,6 +563,8 @@ namespace TeleStat {
           
           Int64                  Id,   ParentId, ParentAId;
           TreeNode      Node;
+          // Each row's masks go into this copy, so the field keeps the masks the caller set.
+          Lic.clAccount.MaskMap  Mask = this.Mask;
 
           if(alDict.Count>1) {
             tVList.Nodes.Clear();
@@ -601,8 +603,6 @@ namespace TeleStat {
               ParentId    = Convert.ToInt64(alSrcList[iKey][iField_PId]);
               ParentAId   = Convert.ToInt64(alSrcList[iKey][iField_AId]);
               iKeyCount   = Convert.ToInt32(alSrcList[iKey][iField_Sort]);
-              // Mask is reused as scratch for each row's masks. After a load it holds the masks of
-              // the last row read, and later queries build their %Mip4x% values from those.
               Mask.IP.IP1 = Convert.ToInt32(alSrcList[iKey][iField_MIP1]);
               Mask.IP.IP2 = Convert.ToInt32(alSrcList[iKey][iField_MIP2]);
               Mask.IP.IP3 = Convert.ToInt32(alSrcList[iKey][iField_MIP3]);
@@ -650,6 +650,7 @@ namespace TeleStat {
           int           iKeyCount;
           TreeNode      Node;
           string        sKey;
+          Lic.clAccount.MaskMap Mask = this.Mask;
 
           for(int iKey = 1; iKey<alDict.Count; iKey++) {
             try {
@@ -1015,11 +1016,11 @@ namespace TeleStat {
         /// <summary>
         /// Renames the selected entry and writes its property row from the current value fields.
         /// The property values come from the fields set by the value text-box handlers, so what is
-        /// on screen is what gets saved.
+        /// on screen is what gets saved. Only entries of access level 0 are changed.
         /// </summary>
         void bListSave_Click(object sender, EventArgs e) {
             ListButtonsEn(false);
-            if(tVList.SelectedNode!=null) {
+            if(tVList.SelectedNode!=null && TagToLM(tVList.SelectedNode).Admin==0) {
               try{
                 s_Kwd = tBList.Text;
                 DialogResult  result1 = MessageBox.Show("Подтвердите операцию изменения записи\n\n"+
@@ -1093,11 +1094,12 @@ namespace TeleStat {
 
       /// <summary>
       /// Deletes the selected list row and then its property row. Child rows are not touched here;
-      /// they only vanish from the tree because their parent is no longer loaded.
+      /// they only vanish from the tree because their parent is no longer loaded. Only entries of
+      /// access level 0 are deleted.
       /// </summary>
       void bListDelete_Click(object sender, EventArgs e) {
             ListButtonsEn(false);
-            if(tVList.SelectedNode!=null) {
+            if(tVList.SelectedNode!=null && TagToLM(tVList.SelectedNode).Admin==0) {
               try{
                 DialogResult  result1 = MessageBox.Show("Подтвердите операцию удаления записи '"+tVList.SelectedNode.Text+"'", "Удаление записи", MessageBoxButtons.YesNo);
                 if(result1 == DialogResult.Yes && tVList.SelectedNode!=null) {

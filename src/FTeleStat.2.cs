@@ -243,7 +243,7 @@ namespace TeleStat
                                                 {
                                                     Back = clrTelActiveColorBackLate;
                                                 }
-                                                else if (clrIndex > c_plsp_ATS)
+                                                else if (clrIndex > 10)
                                                 {
                                                     if (clrIndex > 60)
                                                     {
@@ -292,8 +292,9 @@ namespace TeleStat
                             if (dgv.Rows[i].Cells[ky].Visible)
                             {
                                 FontStyle fontStyle = (bA ? FontStyle.Bold : FontStyle.Regular) | (bO ? FontStyle.Italic : FontStyle.Regular) | (bU ? FontStyle.Underline : FontStyle.Regular);
-                                Font font = new Font(dgv.Font, fontStyle);
-                                dgv.Rows[i].Cells[ky].Style.Font = font;
+                                Font font = dgv.Rows[i].Cells[ky].Style.Font;
+                                dgv.Rows[i].Cells[ky].Style.Font = new Font(dgv.Font, fontStyle);
+                                if (font != null) font.Dispose();
                                 dgv.Rows[i].Cells[ky].Style.BackColor = Back;
                             }
                         }
@@ -462,7 +463,7 @@ namespace TeleStat
             tBFindTelExt.Text = "";
             staffBindingSource.Sort = Sort;
             staffBindingSource.Filter = "";
-            if (staffHeight == 0)
+            if (staffHeight == 0 && staffDataGridView.Rows.Count > 0)
             {
                 staffHeight = staffDataGridView.Rows[0].Height;
             }

@@ -147,6 +147,7 @@ namespace TeleStat
             frm.DNS = Acc.DNS;
             frm.AId = Acc.IdAccount;
             frm.ShowDialog();
+            frm.Dispose();
 
             // Selected is false when the dialog is closed without a choice, and then the fields
             // keep their values.
@@ -192,6 +193,7 @@ namespace TeleStat
             frm.DNS = Lc.DNS;
             frm.AId = Acc.IdAccount;
             frm.ShowDialog();
+            frm.Dispose();
             if (FKomuBook.Selected)
             {
                 tBDocBlank.Text=FKomuBook.Result1;
@@ -246,6 +248,7 @@ namespace TeleStat
             frm.DNS = Lc.DNS;
             frm.AId = Acc.IdAccount;
             frm.ShowDialog();
+            frm.Dispose();
 
             if (FKomuBook.Selected)
             {
@@ -298,6 +301,7 @@ namespace TeleStat
             frm.DNS = Lc.DNS;
             frm.AId = Acc.IdAccount;
             frm.ShowDialog();
+            frm.Dispose();
 
             if (FKomuBook.Selected)
             {

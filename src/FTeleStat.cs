@@ -389,8 +389,9 @@ namespace TeleStat
             progressBarTotal.Value = 20;
             progressBarItem.Value = 20;
 
-            // When GetConfig has asked for an update, no data is loaded and the program exits.
-            if (!UpdateRq)
+            // When GetConfig has asked for an update or found no settings, no data is loaded and
+            // the program exits.
+            if (!UpdateRq && uCbuttonUpdate1.ConfigList != null)
             {
                 // Every table adapter shares the one connection from Lc, so its server, database
                 // and credentials come only from GetConfig.
@@ -507,12 +508,12 @@ namespace TeleStat
             uCbuttonUpdate1.TitlePrefix = "Загрузить " + uCbuttonUpdate1.OutVersion(Lc.ConfigValue.Version, Lc.ConfigValue.Revision, true);
 
             List<List<string>> al = uCbuttonUpdate1.ConfigList;
-            // A missing configuration list ends the program. Exit does not return at once, so the
-            // loop below would still dereference al. That makes this a hard precondition:
-            // ConfigList must not be null here.
+            // A missing configuration list ends the program. Exit only posts the shutdown, so
+            // GetConfig returns here and Start loads no data.
             if (al == null)
             {
                 Application.Exit();
+                return;
             }
 
             // Each entry is a pair of key and value. Keys not listed here are ignored, and a key

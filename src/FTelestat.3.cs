@@ -723,10 +723,10 @@ namespace TeleStat
                 };
                 try
                 {
-                    // Export errors are swallowed, and Word is closed either way.
+                    // An export error is shown, and Word is closed either way.
                     clWord.PhoneBook(nodeSelected, treeViewDid.Nodes, departmentsDataGridView.Rows, staffDataGridView.Rows);
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message, "Экспорт справочника"); }
                 clWord.Close();
             }
         }
@@ -837,15 +837,19 @@ namespace TeleStat
                         Visible = WordVisibleEn
                     };
                     // The template file opens and the filled copy is saved under the new name in
-                    // sP.
-                    clWord.DocumentOpen(t, true);
-                    BookmarkSet(clWord, "anot", tBDocAbout.Text); BookmarkSet(clWord, "dolg", tBDocKomuDolg.Text); BookmarkSet(clWord, "io", tBDocKomuNam.Text + " " + tBDocKomuOtc.Text);
-                    BookmarkSet(clWord, "iof", tBDocKomuFIO.Text); BookmarkSet(clWord, "isp", tBDocumentIsp.Text); BookmarkSet(clWord, "pdolg", tBDocumentPodpDolg.Text);
-                    // "okon" is the adjective ending chosen from the addressee's gender checkbox.
-                    BookmarkSet(clWord, "piof", tBDocumentPodpFIO.Text); BookmarkSet(clWord, "okon", cBDocKomuFem.Checked ? "ая" : "ый"); BookmarkSet(clWord, "text", tBDocText.Text);
-                    BookmarkSet(clWord, "numin", sDocumentIn); BookmarkSet(clWord, "datin", sDatIn); BookmarkSet(clWord, "num1", sDocumentOut);
-                    BookmarkSet(clWord, "dat1", sDatOut); BookmarkSet(clWord, "datfull1", sDatOutFull);
-                    clWord.DocumentSave(sP);
+                    // sP. An error is shown, and Word is closed either way.
+                    try
+                    {
+                        clWord.DocumentOpen(t, true);
+                        BookmarkSet(clWord, "anot", tBDocAbout.Text); BookmarkSet(clWord, "dolg", tBDocKomuDolg.Text); BookmarkSet(clWord, "io", tBDocKomuNam.Text + " " + tBDocKomuOtc.Text);
+                        BookmarkSet(clWord, "iof", tBDocKomuFIO.Text); BookmarkSet(clWord, "isp", tBDocumentIsp.Text); BookmarkSet(clWord, "pdolg", tBDocumentPodpDolg.Text);
+                        // "okon" is the adjective ending chosen from the addressee's gender checkbox.
+                        BookmarkSet(clWord, "piof", tBDocumentPodpFIO.Text); BookmarkSet(clWord, "okon", cBDocKomuFem.Checked ? "ая" : "ый"); BookmarkSet(clWord, "text", tBDocText.Text);
+                        BookmarkSet(clWord, "numin", sDocumentIn); BookmarkSet(clWord, "datin", sDatIn); BookmarkSet(clWord, "num1", sDocumentOut);
+                        BookmarkSet(clWord, "dat1", sDatOut); BookmarkSet(clWord, "datfull1", sDatOutFull);
+                        clWord.DocumentSave(sP);
+                    }
+                    catch (Exception ex) { MessageBox.Show(ex.Message, "Ошибка записи файла"); }
                     clWord.Close();
                 }
             }

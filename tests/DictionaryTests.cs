@@ -159,7 +159,7 @@ namespace TeleStat.Tests
         }
 
         [Fact]
-        public void OnlyEntriesOfThisAccountTaskItemAddressAndUserShow()
+        public void OnlyEntriesOfThisAccountTaskItemAddressAndUserShowAndSharedOnesStay()
         {
             using (FTeleStat f = App.Start())
             {
@@ -173,6 +173,13 @@ namespace TeleStat.Tests
                 string shown = null;
                 App.Dialog<FKomuBook>(() => App.Call(f, "bDocPodp_Click", null, EventArgs.Empty), d =>
                 {
+                    App.Get<CheckBox>(d, "cBEdit").Checked = true;
+                    Select(d, "общий");
+                    App.Answer(() => App.Click(d, "bListDelete"), "Yes");
+                    Select(d, "мне");
+                    App.Get<TextBox>(d, "tBList").Text = "чужое имя";
+                    App.Answer(() => App.Click(d, "bListSave"), "Yes");
+                    App.Click(d, "bListUpdate");
                     shown = string.Join(",", App.Get<TreeView>(d, "tVList").Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(s => s));
                     App.Click(d, "bCancel");
                 });

@@ -105,6 +105,7 @@ namespace TeleStat.Tests
             {
                 p.StandardError.ReadToEndAsync();
                 Assert.True(p.WaitForExit(30000));
+                Assert.Equal(0, p.ExitCode);
             }
             return dir;
         }

@@ -28,12 +28,12 @@ namespace TeleStat
                     {
                         for (_aFIO = 0; _aFIO < staffDataGridView.Rows.Count; _aFIO++)
                         {
-                            sFio = staffDataGridView.Rows[_aFIO].Cells[5].Value.ToString().Trim().ToLower();
+                            sFio = staffDataGridView.Rows[_aFIO].Cells[c_staff_EMail].Value.ToString().Trim().ToLower();
                             if (asEMail == sFio)
                             {
-                                sAIspFIO = staffDataGridView.Rows[_aFIO].Cells[0].Value.ToString().Trim();
-                                sAIspTin = staffDataGridView.Rows[_aFIO].Cells[2].Value.ToString().Trim();
-                                sAIspTout = staffDataGridView.Rows[_aFIO].Cells[3].Value.ToString().Trim();
+                                sAIspFIO = staffDataGridView.Rows[_aFIO].Cells[c_staff_FIO].Value.ToString().Trim();
+                                sAIspTin = staffDataGridView.Rows[_aFIO].Cells[c_staff_IntPhone].Value.ToString().Trim();
+                                sAIspTout = staffDataGridView.Rows[_aFIO].Cells[c_staff_ExtPhone].Value.ToString().Trim();
                             }
                         }
                     }
@@ -43,12 +43,12 @@ namespace TeleStat
                         asEMail = Lb.CorrectAsFIO(sAccFIO);
                         for (_aFIO = 0; _aFIO < staffDataGridView.Rows.Count; _aFIO++)
                         {
-                            sFio = Lb.CorrectAsFIO(staffDataGridView.Rows[_aFIO].Cells[0].Value.ToString().Trim());
+                            sFio = Lb.CorrectAsFIO(staffDataGridView.Rows[_aFIO].Cells[c_staff_FIO].Value.ToString().Trim());
                             if (asEMail == sFio)
                             {
-                                sAIspFIO = staffDataGridView.Rows[_aFIO].Cells[0].Value.ToString().Trim();
-                                sAIspTin = staffDataGridView.Rows[_aFIO].Cells[2].Value.ToString().Trim();
-                                sAIspTout = staffDataGridView.Rows[_aFIO].Cells[3].Value.ToString().Trim();
+                                sAIspFIO = staffDataGridView.Rows[_aFIO].Cells[c_staff_FIO].Value.ToString().Trim();
+                                sAIspTin = staffDataGridView.Rows[_aFIO].Cells[c_staff_IntPhone].Value.ToString().Trim();
+                                sAIspTout = staffDataGridView.Rows[_aFIO].Cells[c_staff_ExtPhone].Value.ToString().Trim();
                             }
                         }
                     }
@@ -195,7 +195,7 @@ namespace TeleStat
             try
             {
                 int count = dgv.Rows.Count;
-                int PhoneIx = PhoneIdx == 1 ? 16 : 5;
+                int PhoneIx = PhoneIdx == 1 ? c_plsp_EMail : c_staff_EMail;
                 int clrIndex;
                 Color Back = Color.White;
                 DateTime dLac = DateTime.MinValue;
@@ -481,7 +481,7 @@ namespace TeleStat
         }
         private void ReselectStaffByFIO(string FIO, bool OnlyUnselect = false)
         {
-            ReselectStaffByFieldValue(FIO, 0, OnlyUnselect);
+            ReselectStaffByFieldValue(FIO, c_staff_FIO, OnlyUnselect);
         }              
         private void ReselectStaffByFieldValue(string sSearchFieldValue, int nColumn, bool OnlyUnselect = false)
         {
@@ -523,7 +523,7 @@ namespace TeleStat
                     {
                         staffDataGridView.Rows[i].Selected = false;
 
-                        if (staffDataGridView.Rows[i].Cells[6].Value.ToString() == SId)
+                        if (staffDataGridView.Rows[i].Cells[c_staff_SId].Value.ToString() == SId)
                         {
                             PersonalDataByIndex(i, tVStruct.SelectedNode.Text);
                             staffDataGridView.Rows[i].Selected = true;
@@ -573,16 +573,16 @@ namespace TeleStat
                 string sDepic = sDep;
                 if (sDepic.Length == 0)
                 {
-                    string Did = staffDataGridView.Rows[StaffRowIndex].Cells[7].Value.ToString();
-                    StaffId = staffDataGridView.Rows[StaffRowIndex].Cells[6].Value.ToString();
+                    string Did = staffDataGridView.Rows[StaffRowIndex].Cells[c_staff_DId].Value.ToString();
+                    StaffId = staffDataGridView.Rows[StaffRowIndex].Cells[c_staff_SId].Value.ToString();
                     FindStructByDid(Did);
                     sDepic = tVStruct.SelectedNode.Text;
-                    foreach (DataGridViewRow r in staffDataGridView.Rows) { if (Convert.ToString(r.Cells[6].Value) == StaffId) { StaffRowIndex = r.Index; } }
+                    foreach (DataGridViewRow r in staffDataGridView.Rows) { if (Convert.ToString(r.Cells[c_staff_SId].Value) == StaffId) { StaffRowIndex = r.Index; } }
                 }
                 if (StaffRowIndex >= 0 && StaffRowIndex < staffDataGridView.Rows.Count)
                 {
-                    StaffId = staffDataGridView.Rows[StaffRowIndex].Cells[6].Value.ToString();
-                    PersonalData(staffDataGridView.Rows[StaffRowIndex].Cells["Foto"].Value.ToString(), sDepic, staffDataGridView.Rows[StaffRowIndex].Cells[0].Value.ToString(), staffDataGridView.Rows[StaffRowIndex].Cells[1].Value.ToString(), MakeIntExtTel(StaffRowIndex), staffDataGridView.Rows[StaffRowIndex].Cells[5].Value.ToString(), staffDataGridView.Rows[StaffRowIndex].Cells[4].Value.ToString());
+                    StaffId = staffDataGridView.Rows[StaffRowIndex].Cells[c_staff_SId].Value.ToString();
+                    PersonalData(staffDataGridView.Rows[StaffRowIndex].Cells["Foto"].Value.ToString(), sDepic, staffDataGridView.Rows[StaffRowIndex].Cells[c_staff_FIO].Value.ToString(), staffDataGridView.Rows[StaffRowIndex].Cells[c_staff_Post].Value.ToString(), MakeIntExtTel(StaffRowIndex), staffDataGridView.Rows[StaffRowIndex].Cells[c_staff_EMail].Value.ToString(), staffDataGridView.Rows[StaffRowIndex].Cells[c_staff_Adr].Value.ToString());
                 }
             }
         }
@@ -623,12 +623,12 @@ namespace TeleStat
         {
             string s;
             string sTel = "";
-            s_IntTel = s = staffDataGridView.Rows[StaffRowIndex].Cells[2].Value.ToString().Trim();
+            s_IntTel = s = staffDataGridView.Rows[StaffRowIndex].Cells[c_staff_IntPhone].Value.ToString().Trim();
             if (s.Length > 0)
             {
                 sTel = sTel + s + " вн.";
             }
-            s_ExtTel = s = staffDataGridView.Rows[StaffRowIndex].Cells[3].Value.ToString();
+            s_ExtTel = s = staffDataGridView.Rows[StaffRowIndex].Cells[c_staff_ExtPhone].Value.ToString();
             if (s.Length > 0)
             {
                 if (sTel.Length > 0)
@@ -721,8 +721,8 @@ namespace TeleStat
                 int idx = ps_prcDataGridView.SelectedCells[0].RowIndex;
                 tB_ATS.Text = ps_prcDataGridView.Rows[idx].Cells[c_plsp_ATS].Value.ToString();
                 tB_ClipName.Text = ps_prcDataGridView.Rows[idx].Cells[c_plsp_ClipName].Value.ToString();
-                tB_Flag.Text = ps_prcDataGridView.Rows[idx].Cells[8].Value.ToString();
-                tB_FIO.Text = ps_prcDataGridView.Rows[idx].Cells[3].Value.ToString();
+                tB_Flag.Text = ps_prcDataGridView.Rows[idx].Cells[c_plsp_Flag].Value.ToString();
+                tB_FIO.Text = ps_prcDataGridView.Rows[idx].Cells[c_plsp_FIO].Value.ToString();
                 sIntPhone = ps_prcDataGridView.Rows[idx].Cells[1].Value.ToString();
                 StaffId = ps_prcDataGridView.Rows[idx].Cells[c_plsp_SId].Value.ToString();
                 StaffShowAll();

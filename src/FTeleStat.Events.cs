@@ -35,9 +35,9 @@ namespace TeleStat
             // All three flags are cleared before the active one is set, so only the box being
             // typed in counts as active.
             bFindTelInt = bFindTelExt = bFindFIO = false;
-            if (sFieldName == "FIO") { iFieldIdx = 0; bFindFIO = true; }
-            if (sFieldName == "IntPhone") { iFieldIdx = 2; bFindTelInt = true; }
-            if (sFieldName == "ExtPhone") { iFieldIdx = 3; bFindTelExt = true; }
+            if (sFieldName == "FIO") { iFieldIdx = c_staff_FIO; bFindFIO = true; }
+            if (sFieldName == "IntPhone") { iFieldIdx = c_staff_IntPhone; bFindTelInt = true; }
+            if (sFieldName == "ExtPhone") { iFieldIdx = c_staff_ExtPhone; bFindTelExt = true; }
             // These assignments fire the other boxes' TextChanged handlers, which skip because
             // their flags are still false here.
             if (!bFindFIO && (tBFindFIO.Text.Length > 0)) {tBFindFIO.Text = ""; }
@@ -53,9 +53,8 @@ namespace TeleStat
                     if (staffBindingSource.Filter.Length > 0) { staffBindingSource.Filter = ""; }
                     if (staffBindingSource.Sort != sFieldName) { staffBindingSource.Sort = sFieldName; }
                 }
-                // Index 0 means search by name; 2 and 3 are passed on as the field index for the
-                // phone columns.
-                if (iFieldIdx == 0)
+                // The name column is searched by name; the phone columns are passed on as the field index.
+                if (iFieldIdx == c_staff_FIO)
                 {
                     ReselectStaffByFIO(tB.Text, false);
                 }
@@ -67,7 +66,7 @@ namespace TeleStat
             else
             {
                 // Empty text still reselects, with an empty value and the final argument true.
-                if (iFieldIdx == 0)
+                if (iFieldIdx == c_staff_FIO)
                 {
                     ReselectStaffByFIO("", true);
                 }
@@ -110,11 +109,10 @@ namespace TeleStat
                 if (staffDataGridView.SelectedCells.Count > 0)
                 {
                     int j = staffDataGridView.SelectedCells[0].RowIndex;
-                    // The staff grid's columns 7, 6 and 0 are read here as the department id, the
-                    // staff id and the message recipient.
-                    string s_did = staffDataGridView.Rows[j].Cells[7].Value.ToString();
-                    StaffId = staffDataGridView.Rows[j].Cells[6].Value.ToString();
-                    ucMessages1.To = staffDataGridView.Rows[j].Cells[0].Value.ToString().Trim();
+                    // The staff row gives the department id, the staff id and the message recipient.
+                    string s_did = staffDataGridView.Rows[j].Cells[c_staff_DId].Value.ToString();
+                    StaffId = staffDataGridView.Rows[j].Cells[c_staff_SId].Value.ToString();
+                    ucMessages1.To = staffDataGridView.Rows[j].Cells[c_staff_FIO].Value.ToString().Trim();
                     FindStructByDid(s_did, null, null);
                 }
             }
@@ -311,7 +309,7 @@ namespace TeleStat
                             if ((iM & 1) > 0) { sT = sT1; }
                             else { sT = sT1 = ucMessages1.ucDGVMessage1.SystemInfo(bDetail); iM = iM | 1; }
                         }
-                        ucMessages1.MessageSend("RE " + ucMessages1.ucMsgUserGroup1.MessageObject.MsgCommandStandart + " systeminfo", sT, sTo, UserName, ucMessages1.ucMsgUserGroup1.MessageObject.MsgTypeDispatch, c_plsp_ATS);
+                        ucMessages1.MessageSend("RE " + ucMessages1.ucMsgUserGroup1.MessageObject.MsgCommandStandart + " systeminfo", sT, sTo, UserName, ucMessages1.ucMsgUserGroup1.MessageObject.MsgTypeDispatch, 10);
                     }
                 }
                 // The queue is cleared even when it was empty, so each request is answered once.
@@ -404,11 +402,11 @@ namespace TeleStat
                 {
                     if (Lc.ConfigValue.UserEnable)
                     {
-                        // Column 2 of the staff grid is passed to the remote-computer action, and
-                        // column 0 becomes the message recipient.
-                        try_shell_comp_ip(staffDataGridView.Rows[j].Cells[2].Value.ToString().Trim());
+                        // The internal phone is passed to the remote-computer action, and the name
+                        // becomes the message recipient.
+                        try_shell_comp_ip(staffDataGridView.Rows[j].Cells[c_staff_IntPhone].Value.ToString().Trim());
                     }
-                    ucMessages1.To = staffDataGridView.Rows[j].Cells[0].Value.ToString().Trim();
+                    ucMessages1.To = staffDataGridView.Rows[j].Cells[c_staff_FIO].Value.ToString().Trim();
                     // The search boxes are cleared while their flags are true, so each clear runs
                     // a search with empty text.
                     tBFindFIO.Text = tBFindTelInt.Text = tBFindTelExt.Text = "";
@@ -699,9 +697,9 @@ namespace TeleStat
 
         private void nUD_search_staff_ValueChanged(object sender, EventArgs e)
         {
-            if (iFieldIdx == 0) { tBFindTextChanged("FIO", tBFindFIO, tBFindTelInt, tBFindTelExt); }
-            if (iFieldIdx == 2) { tBFindTextChanged("IntPhone", tBFindTelInt, tBFindFIO, tBFindTelExt); }
-            if (iFieldIdx == 3) { tBFindTextChanged("ExtPhone", tBFindTelExt, tBFindTelInt, tBFindFIO); }
+            if (iFieldIdx == c_staff_FIO) { tBFindTextChanged("FIO", tBFindFIO, tBFindTelInt, tBFindTelExt); }
+            if (iFieldIdx == c_staff_IntPhone) { tBFindTextChanged("IntPhone", tBFindTelInt, tBFindFIO, tBFindTelExt); }
+            if (iFieldIdx == c_staff_ExtPhone) { tBFindTextChanged("ExtPhone", tBFindTelExt, tBFindTelInt, tBFindFIO); }
         }
 
         private void bWord_Click(object sender, EventArgs e)
@@ -764,8 +762,8 @@ namespace TeleStat
             bPropSave.Enabled = false;
             int iS = 0;
             // Display options are stored as bits: 1 for last call and 2 for user activity.
-            if (cB_LastCallEn.Checked) iS |= 1;
-            if (cB_UserActivity.Checked) iS |= 2;
+            if (cB_LastCallEn.Checked) iS |= c_Prop_LastCall;
+            if (cB_UserActivity.Checked) iS |= c_Prop_UserActivity;
             Acc.StatusSet(iS, AcpIdSOW);
             Acc.PropertySet(AcpIdDocPath, "DocPath", tBAccDocFolder.Text, "Путь к папке с документами");
             Acc.Update();

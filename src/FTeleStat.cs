@@ -84,7 +84,7 @@ namespace TeleStat
         private Color clrTelActiveColorBackToday = Color.LightBlue;
         private Color clrTelActiveColorBackLate = Color.Thistle;
         private DateTime dt_lac = DateTime.MinValue;
-        private int iUserActivity = 5;
+        private int iUserActivity = c_tm_UserActivity;
         private bool bFindTelInt = true;
         private bool bFindTelExt = true;
         private bool progStartEn = true;

@@ -14,7 +14,7 @@ namespace TeleStat
             if (!AccPreFind)
             {
                 AccPreFind = true;
-                int _aFIO;
+                int i;
                 string asEMail = Acc.EMail.Trim().ToLower();
                 string sAIspFIO = Acc.ADName.Trim();
                 string sAIspTin = "";
@@ -26,14 +26,14 @@ namespace TeleStat
                 {
                     if (asEMail.Length > 0)
                     {
-                        for (_aFIO = 0; _aFIO < staffDataGridView.Rows.Count; _aFIO++)
+                        for (i = 0; i < staffDataGridView.Rows.Count; i++)
                         {
-                            sFio = staffDataGridView.Rows[_aFIO].Cells[c_staff_EMail].Value.ToString().Trim().ToLower();
+                            sFio = staffDataGridView.Rows[i].Cells[c_staff_EMail].Value.ToString().Trim().ToLower();
                             if (asEMail == sFio)
                             {
-                                sAIspFIO = staffDataGridView.Rows[_aFIO].Cells[c_staff_FIO].Value.ToString().Trim();
-                                sAIspTin = staffDataGridView.Rows[_aFIO].Cells[c_staff_IntPhone].Value.ToString().Trim();
-                                sAIspTout = staffDataGridView.Rows[_aFIO].Cells[c_staff_ExtPhone].Value.ToString().Trim();
+                                sAIspFIO = staffDataGridView.Rows[i].Cells[c_staff_FIO].Value.ToString().Trim();
+                                sAIspTin = staffDataGridView.Rows[i].Cells[c_staff_IntPhone].Value.ToString().Trim();
+                                sAIspTout = staffDataGridView.Rows[i].Cells[c_staff_ExtPhone].Value.ToString().Trim();
                             }
                         }
                     }
@@ -41,14 +41,14 @@ namespace TeleStat
                     {
                         sAIspFIO = sAccFIO;
                         asEMail = Lb.CorrectAsFIO(sAccFIO);
-                        for (_aFIO = 0; _aFIO < staffDataGridView.Rows.Count; _aFIO++)
+                        for (i = 0; i < staffDataGridView.Rows.Count; i++)
                         {
-                            sFio = Lb.CorrectAsFIO(staffDataGridView.Rows[_aFIO].Cells[c_staff_FIO].Value.ToString().Trim());
+                            sFio = Lb.CorrectAsFIO(staffDataGridView.Rows[i].Cells[c_staff_FIO].Value.ToString().Trim());
                             if (asEMail == sFio)
                             {
-                                sAIspFIO = staffDataGridView.Rows[_aFIO].Cells[c_staff_FIO].Value.ToString().Trim();
-                                sAIspTin = staffDataGridView.Rows[_aFIO].Cells[c_staff_IntPhone].Value.ToString().Trim();
-                                sAIspTout = staffDataGridView.Rows[_aFIO].Cells[c_staff_ExtPhone].Value.ToString().Trim();
+                                sAIspFIO = staffDataGridView.Rows[i].Cells[c_staff_FIO].Value.ToString().Trim();
+                                sAIspTin = staffDataGridView.Rows[i].Cells[c_staff_IntPhone].Value.ToString().Trim();
+                                sAIspTout = staffDataGridView.Rows[i].Cells[c_staff_ExtPhone].Value.ToString().Trim();
                             }
                         }
                     }
@@ -68,11 +68,11 @@ namespace TeleStat
             TimerUpdate.Enabled = false;
             if (!PMSuspend)
             {
-                bool flag = ArchiveMode != cB_archive.Checked;
+                bool bArchiveChanged = ArchiveMode != cB_archive.Checked;
                 ArchiveMode = cB_archive.Checked;
-                if (pSUserTelFill() || flag)
+                if (pSUserTelFill() || bArchiveChanged)
                 {
-                    if (!cB_archive.Checked || flag)
+                    if (!cB_archive.Checked || bArchiveChanged)
                     {
                         bUpdate_Click(this, null);
                         if (cB_archive.Checked)
@@ -100,9 +100,8 @@ namespace TeleStat
                 staffTableAdapter.Fill(phoneStatDataSet.Staff);
                 NetErr = false;
             }
-            catch (Exception ex)
+            catch
             {
-                string message = ex.Message;
                 NetErr = true;
             }
         }
@@ -120,21 +119,21 @@ namespace TeleStat
                 NetErr = true;
             }
             ses_al = Ses.ParamRead("Active", true);
-            DateTime dateTime = DateTime.MinValue;
-            DateTime dateTime2 = dateTime;
-            for (int num = 0; num < dGV_Tel.RowCount; num++)
+            DateTime dLac = DateTime.MinValue;
+            DateTime dPhoneLac = dLac;
+            for (int i = 0; i < dGV_Tel.RowCount; i++)
             {
-                if (dGV_Tel.Rows[num].Cells[0].Value != null && dGV_Tel.Rows[num].Cells[1].Value != null)
+                if (dGV_Tel.Rows[i].Cells[0].Value != null && dGV_Tel.Rows[i].Cells[1].Value != null)
                 {
-                    string sText = dGV_Tel.Rows[num].Cells[0].Value.ToString();
-                    string text = dGV_Tel.Rows[num].Cells[1].Value.ToString();
-                    if (text == UserName)
+                    string sPhone = dGV_Tel.Rows[i].Cells[0].Value.ToString();
+                    string sUser = dGV_Tel.Rows[i].Cells[1].Value.ToString();
+                    if (sUser == UserName)
                     {
-                        lBIntPhone.Items.Add(sText);
-                        dateTime2 = GetDTLac(dGV_Tel.Rows[num].Cells[2].Value);
-                        if (dateTime < dateTime2)
+                        lBIntPhone.Items.Add(sPhone);
+                        dPhoneLac = GetDTLac(dGV_Tel.Rows[i].Cells[2].Value);
+                        if (dLac < dPhoneLac)
                         {
-                            dateTime = dateTime2;
+                            dLac = dPhoneLac;
                         }
                     }
                 }
@@ -143,11 +142,11 @@ namespace TeleStat
             {                
                 tPTeleStat.Parent = null;
             }
-            else if (dt_lac < dateTime)
+            else if (dt_lac < dLac)
             {
                 result = true;
             }
-            dt_lac = dateTime;
+            dt_lac = dLac;
             return result;
         }
         void ps_prcFill(DateTime dFrom, DateTime dTo)
@@ -161,30 +160,29 @@ namespace TeleStat
                 }
                 ps_prcTableAdapter.Fill(phoneStatDataSet1.ps_prc, dFrom, dTo2, UserName, pIO, pShort);
             }
-            catch (Exception ex)
+            catch
             {
-                string message = ex.Message;
             }
         }
         DateTime GetDTLac(object oDate)
         {
-            DateTime dateTime = DateTime.MinValue;
+            DateTime dLac = DateTime.MinValue;
             try
             {
                 if (oDate != null && oDate.ToString().Length > 0)
                 {
-                    dateTime = Convert.ToDateTime(oDate);
+                    dLac = Convert.ToDateTime(oDate);
                 }
                 else
                 {
-                    dateTime = DateTime.MinValue;
+                    dLac = DateTime.MinValue;
                 }
             }
             catch
             {
-                dateTime = DateTime.MinValue;
+                dLac = DateTime.MinValue;
             }
-            return dateTime;
+            return dLac;
         }
         void pSUserTelDraw(DataGridView dgv, int PhoneIdx)
         {
@@ -199,11 +197,9 @@ namespace TeleStat
                 int clrIndex;
                 Color Back = Color.White;
                 DateTime dLac = DateTime.MinValue;
-                DataGridViewRow dataGridViewRow = new DataGridViewRow();
-                DataGridViewRow templat_rw = (DataGridViewRow)dgv.RowTemplate.Clone();
                 for (int i = 0; i < count; i++)
                 {
-                    int ix = (int)(i * 100 / count);
+                    int ix = i * 100 / count;
                     if (!AppEn)
                     {
                         progressBarItem.Value = ix;
@@ -588,16 +584,16 @@ namespace TeleStat
         }
         private void PersonalData(string sFotoUri, string sDep, string sFIO, string sPost, string sTel, string sEMail, string sAdr)
         {
-            Image image;
-            Image image2 = null;
+            Image imFoto;
+            Image imThumb = null;
             tBpDep.Text = sDep;
             tBpFIO.Text = sFIO;
             tBpPost.Text = sPost;
             tBpAdr.Text = sAdr;
             tBpTel.Text = sTel;
             tBpEMail.Text = sEMail;
-            image = ImageSelect(Convert.ToUInt32(StaffId), ref image2);
-            if (image == null || image2 == null || image.Width == 0 || image2.Width == 0)
+            imFoto = ImageSelect(Convert.ToUInt32(StaffId), ref imThumb);
+            if (imFoto == null || imThumb == null || imFoto.Width == 0 || imThumb.Width == 0)
             {
                 if (sFotoUri.Length > 0)
                 {
@@ -610,14 +606,13 @@ namespace TeleStat
             }
             else
             {
-                pBfoto.Image = image;
+                pBfoto.Image = imFoto;
             }
         }
         private Image ImageSelect(uint SId, ref Image imThumb)
         {
             imThumb = null;
-            Image image = clSQL.GetImageId(c_SQLselectTpl, SId, ref imThumb);
-            return image;
+            return clSQL.GetImageId(c_SQLselectTpl, SId, ref imThumb);
         }
         private string MakeIntExtTel(int StaffRowIndex)
         {
@@ -734,15 +729,14 @@ namespace TeleStat
         {            
             l_use_domain.Text = string.Format("Статистика использования по доменам за период {0} дней:", Lg.LiveDays);
             lB_use_domain.Items.Clear();
-            List<List<string>> list = clSQL.ConnectOpenReadClose(Lc.ConfigValue.Database, Lc.ConfigValue.Server, c_use_domain);
+            List<List<string>> al = clSQL.ConnectOpenReadClose(Lc.ConfigValue.Database, Lc.ConfigValue.Server, c_use_domain);
             Is_SqlError(clSQL);
-            List<List<string>> list2 = new List<List<string>>();
-            list2 = Lb.CopyListList(list);
-            for (int num = 1; num < list2.Count; num++)
+            List<List<string>> alDomain = Lb.CopyListList(al);
+            for (int i = 1; i < alDomain.Count; i++)
             {
-                lB_use_domain.Items.Add(list2[num][0].Trim() + "\t" + list2[num][1].Trim());
+                lB_use_domain.Items.Add(alDomain[i][0].Trim() + "\t" + alDomain[i][1].Trim());
             }
-            list2.Clear();
+            alDomain.Clear();
         }
         private void try_shell_comp_ip(string sIntTel)
         {
@@ -753,32 +747,31 @@ namespace TeleStat
             tPpadmin.Parent = null;
             if (sIntTel.Length > 0)
             {
-                string text2;
-                string text = "";
-                int num;
-                int result = 0;
-                List<List<string>> list = clSQL.ConnectOpenReadClose(Lc.ConfigValue.Database, Lc.ConfigValue.Server, Lb.ChangeInStr(c_ip_sel, "%IntTel", sIntTel.Trim()));
+                string sCompIp;
+                string sUser = "";
+                int i;
+                int iCompIp = 0;
+                List<List<string>> al = clSQL.ConnectOpenReadClose(Lc.ConfigValue.Database, Lc.ConfigValue.Server, Lb.ChangeInStr(c_ip_sel, "%IntTel", sIntTel.Trim()));
                 Is_SqlError(clSQL);
-                List<List<string>> list2 = new List<List<string>>();
-                list2 = Lb.CopyListList(list);
-                for (num = 1; num < list2.Count; num++)
+                List<List<string>> alIp = Lb.CopyListList(al);
+                for (i = 1; i < alIp.Count; i++)
                 {
-                    text2 = Lb.Convert2IpCompName(list2[num][0], ref result);
-                    if (result > 0)
+                    sCompIp = Lb.Convert2IpCompName(alIp[i][0], ref iCompIp);
+                    if (iCompIp > 0)
                     {
-                        if (result == 1)
+                        if (iCompIp == 1)
                         {
-                            b_shell_ip.Text = text2;
+                            b_shell_ip.Text = sCompIp;
                             b_shell_ip.Enabled = true;
                         }
                         else
                         {
-                            b_shell_comp.Text = text2;
+                            b_shell_comp.Text = sCompIp;
                             b_shell_comp.Enabled = true;
                         }
-                        if (text.Length == 0)
+                        if (sUser.Length == 0)
                         {
-                            text = list2[num][1].Trim();
+                            sUser = alIp[i][1].Trim();
                         }
                     }
                     if (b_shell_ip.Enabled && b_shell_comp.Enabled)
@@ -786,7 +779,7 @@ namespace TeleStat
                         break;
                     }
                 }
-                list2.Clear();
+                alIp.Clear();
                 if (b_shell_ip.Enabled || b_shell_comp.Enabled)
                 {
                     tPpadmin.Parent = tCpersonal;                    
@@ -795,21 +788,21 @@ namespace TeleStat
         }
         private void DataGridViewResize(DataGridView DGV)
         {
-            int num;
-            int num2 = DGV.Width;
-            int num3 = (num = 0);
-            for (; num < DGV.ColumnCount; num++)
+            int i;
+            int iWidth = DGV.Width;
+            int iColumnsWidth = 0;
+            for (i = 0; i < DGV.ColumnCount; i++)
             {
-                if (DGV.Columns[num].Visible)
+                if (DGV.Columns[i].Visible)
                 {
-                    num3 += DGV.Columns[num].Width;
+                    iColumnsWidth += DGV.Columns[i].Width;
                 }
             }
-            for (num = 0; num < DGV.ColumnCount; num++)
+            for (i = 0; i < DGV.ColumnCount; i++)
             {
-                if (DGV.Columns[num].Visible)
+                if (DGV.Columns[i].Visible)
                 {
-                    DGV.Columns[num].Width = (DGV.Columns[num].Width * num2) / num3;
+                    DGV.Columns[i].Width = (DGV.Columns[i].Width * iWidth) / iColumnsWidth;
                 }
             }
         }                                                                                            

@@ -707,10 +707,10 @@ namespace TeleStat
         /// </summary>
         private bool String2Bool(string sValue)
         {
-            bool Expression = false;
+            bool bResult = false;
             try
             {
-                Expression = Convert.ToBoolean(sValue);
+                bResult = Convert.ToBoolean(sValue);
             }
             catch
             {
@@ -719,11 +719,11 @@ namespace TeleStat
                 {
                     if (s == "да" || s == "yes" || s == "ok" || s == "true" || s == "правда" || s == "истина" || s == "+" || s == "1")
                     {
-                        Expression = true;
+                        bResult = true;
                     }
                 }
             }
-            return Expression;
+            return bResult;
         }
 
     }

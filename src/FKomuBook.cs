@@ -1,9 +1,6 @@
 using System;
-using System.IO;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Drawing;
-using System.IO.Ports;
 using System.Windows.Forms;
 using Lic;
 
@@ -698,7 +695,7 @@ namespace TeleStat {
         /// Delete and Save follow Create's state whenever a node is selected and are off otherwise.
         /// </summary>
         void ListButtonsEn(bool bEnable) {
-            bool b = bEnable && cBEdit.Checked ? true : false;
+            bool b = bEnable && cBEdit.Checked;
             bListCreate.Enabled   = tBList.Text.Trim().Length>0?b:false;
             bListDelete.Enabled   = tVList.SelectedNode!=null?b:false;
             bListDelete.Enabled = bListSave.Enabled = tVList.SelectedNode!=null?bListCreate.Enabled:false;

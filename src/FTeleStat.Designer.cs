@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace TeleStat
 {
     /// <summary>
-    /// Форма для просмотра статистики по номерам внутренних телефонов (цент статистики)
+    /// Форма для просмотра статистики по номерам внутренних телефонов (центр статистики)
     /// </summary>
     public partial class FTeleStat : Form
     {

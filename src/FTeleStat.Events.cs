@@ -2,13 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
-using System.Net.NetworkInformation;
-
-using System.Data.SqlClient;
-using System.Security;
 using System.Drawing;
-using System.Xml.XPath;
-using System.Xml.Xsl;
 
 using TeleStat.Properties;
 
@@ -31,7 +25,6 @@ namespace TeleStat
         private void tBFindTextChanged(string sFieldName, TextBox tB, TextBox tB1, TextBox tB2)
         {
             DrawEn = false;
-            bFindFIO = false;
             // All three flags are cleared before the active one is set, so only the box being
             // typed in counts as active.
             bFindTelInt = bFindTelExt = bFindFIO = false;
@@ -733,7 +726,7 @@ namespace TeleStat
         {
             try
             {
-                Process prc = System.Diagnostics.Process.Start(Lb.PathEndSlash(uCbuttonUpdate1.UpdatePath, true) + "TeleStatHelpAdmin.htm");
+                Process.Start(Lb.PathEndSlash(uCbuttonUpdate1.UpdatePath, true) + "TeleStatHelpAdmin.htm");
             }
             catch { }
         }
@@ -742,7 +735,7 @@ namespace TeleStat
         {
             try
             {
-                Process prc = System.Diagnostics.Process.Start(Lb.PathEndSlash(uCbuttonUpdate1.UpdatePath, true) + "TeleStatHelpUser.htm");
+                Process.Start(Lb.PathEndSlash(uCbuttonUpdate1.UpdatePath, true) + "TeleStatHelpUser.htm");
             }
             catch { }
         }
@@ -778,7 +771,6 @@ namespace TeleStat
             // The blank must exist after substitution; otherwise only the error box is shown.
             if (t.Length > 0 && File.Exists(t))
             {
-                string sFolder;
                 string sDocumentIn = ""; string sDatIn= ""; string sDocumentOut = "";
                 string sDatOut= ""; string sDatOutFull = "";
                 // The incoming number and date are filled only when an incoming number was
@@ -820,7 +812,6 @@ namespace TeleStat
                     Lb.CreateDir(sP);
                     sP += s;
                     Lg.Log("Документ", "Документ: " + s);
-                    TreeNode nodeSelected = tVStruct.SelectedNode;
                     clWord clWord = new clWord()
                     {
                         ClassSQL = clSQL,

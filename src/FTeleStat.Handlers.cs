@@ -363,7 +363,7 @@ namespace TeleStat
             }
             // The result is one above the maximum, not the first gap. With files 1 and 5 present,
             // the answer is 6.
-            return res = res + 1;
+            return res + 1;
         }
 
         private void timerKM_Tick(object sender, EventArgs e)

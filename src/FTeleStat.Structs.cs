@@ -23,7 +23,7 @@ namespace TeleStat
 
         #endregion
 
-        #region Структыуры
+        #region Структуры
 
         /// <summary>
         /// All fields are strings, including numbers and the publication flag, so any parsing

@@ -193,7 +193,7 @@ namespace TeleStat
             try
             {
                 int count = dgv.Rows.Count;
-                int PhoneIx = PhoneIdx == 1 ? c_plsp_EMail : c_staff_EMail;
+                int EMailIdx = PhoneIdx == 1 ? c_plsp_EMail : c_staff_EMail;
                 int clrIndex;
                 Color Back = Color.White;
                 DateTime dLac = DateTime.MinValue;
@@ -269,7 +269,7 @@ namespace TeleStat
                         {
                             for (int j = 1; j < ses_al.Count; j++)
                             {
-                                if (ses_al[j][3] == dgv.Rows[i].Cells[PhoneIx].Value.ToString().ToLower())
+                                if (ses_al[j][3] == dgv.Rows[i].Cells[EMailIdx].Value.ToString().ToLower())
                                 {
                                     // определяем активность выводимого пользователя
                                     if (ses_al[j][5] == "Y")

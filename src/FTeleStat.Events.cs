@@ -361,7 +361,7 @@ namespace TeleStat
             {
                 // A leading "***" on the tab caption marks unread messages; tP_Msg_Click checks
                 // that prefix to restore the normal caption and icon.
-                tP_Msg.Text = "***" + srcAbout + "***";
+                tP_Msg.Text = "***" + srcMsg + "***";
                 this.notifyIcon1.Icon = this.Icon = global::TeleStat.Properties.Resources.dial_mail;
                 this.notifyIcon1.Text = "ТелеСтат. Есть входящие сообщения!";
             }
@@ -380,7 +380,7 @@ namespace TeleStat
         {
             if (tP_Msg.Text.IndexOf("***") == 0)
             {
-                tP_Msg.Text = srcAbout;
+                tP_Msg.Text = srcMsg;
                 this.notifyIcon1.Icon = this.Icon = global::TeleStat.Properties.Resources.dial;
                 this.notifyIcon1.Text = "ТелеСтат";
             }

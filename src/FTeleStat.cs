@@ -92,7 +92,7 @@ namespace TeleStat
         private bool bFindFIO = true;
         private bool WordStartsEn = true;
         private bool WordVisibleEn = true;
-        private string srcAbout = "";
+        private string srcMsg = "";
         private string RootDomain = "";
         private string StaffId = "";
         private string DepId = "";
@@ -479,7 +479,7 @@ namespace TeleStat
         /// </summary>
         private void GetConfig()
         {
-            srcAbout = tP_Msg.Text;
+            srcMsg = tP_Msg.Text;
             s_RDP = c_RDP;
             dTPfrom.Value = DateTime.Today;
             dTPto.Value = DateTime.Today;
